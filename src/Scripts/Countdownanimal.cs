@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class Countdownanimal : MonoBehaviour
+{
+    public GUITexture winGUI;
+    public int numAnimal;
+    void Start()
+    {
+        winGUI.enabled = false;
+    }
+    public void OnTriggerEnter(Collider other2)
+    {
+        if (other2.tag == "Animal")
+        {
+            Destroy(other2.gameObject);
+            numAnimal = numAnimal + 1;
+            if (numAnimal == 54)
+            {
+                winGUI.enabled = true;
+                Application.LoadLevel("StartScreen");
+            }
+
+        }
+
+
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class ElephantButton : MonoBehaviour {
+	
+	public GUITexture _loading;
+	public AudioClip clickDeer;
+	public GUITexture unclicked;
+	public GUITexture clicked;
+	
+	// Use this for initialization
+	void Start () {
+	
+	_loading.enabled= false;
+	clicked.enabled = false;
+	unclicked.enabled = true;
+		
+	}
+	
+	public void OnMouseDown(){
+		unclicked.enabled= false;
+		clicked.enabled = true;
+	AudioSource.PlayClipAtPoint(clickDeer, this.transform.position);
+		_loading.enabled = true;
+	Application.LoadLevel("Elephant");
+	}
+}

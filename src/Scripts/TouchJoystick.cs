@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public enum TouchPosition
+{
+	Top,
+	Middle,
+	Bottom,
+	TopLeft,
+	TopRight,
+	MiddleLeft,
+	MiddleRight,
+	BottomLeft,
+	BottomRight
+}
