@@ -42,11 +42,12 @@ public static class Host
         GameObject.Find(target).SendMessage(message, other.AddComponent<Collider>());
     }
 
-    // The mouse is held down at that GUI point in the next frame.
-    public static void Tap(float x, float y)
+    // The mouse is held down at that GUI point in the next frame, and released in it if up.
+    public static void Tap(float x, float y, bool up = true)
     {
         Input.mousePosition = new Vector3 { x = x, y = y };
         Input.mouseHeld = true;
+        Input.mouseUp = up;
     }
 
     public static void Frame()
@@ -57,7 +58,7 @@ public static class Host
         foreach (GameObject g in GameObject.scene.ToArray()) g.SendMessage("Update");
         foreach (GameObject g in GameObject.scene.ToArray()) g.SendMessage("OnGUI");
         Input.keyUp = KeyCode.None;
-        Input.mouseHeld = false;
+        Input.mouseHeld = Input.mouseUp = false;
     }
 
     // Frames run until that much game time has passed; none while the game is paused.
@@ -82,7 +83,7 @@ public static class Host
         Console.WriteLine("shown: " + string.Join(", ", GameObject.scene.Where(g => g.GetComponent<GUITexture>()?.enabled == true).Select(g => g.name)));
         Console.WriteLine("objects: " + string.Join(", ", GameObject.scene.Select(g => g.name + "(" + string.Join(", ", g.components.Skip(1).Select(Describe)) + ")")));
         Console.WriteLine("sounds: " + string.Join(", ", AudioSource.played));
-        if (AppstoreHandler.shownAppID != null) Console.WriteLine("store page asked for: " + AppstoreHandler.shownAppID);
+        Console.WriteLine("store pages asked for: " + string.Join(", ", AppstoreHandler.shownAppIDs));
     }
 
     public static void Main()
@@ -100,6 +101,7 @@ public static class Host
                     case "click": GameObject.Find(w[1]).SendMessage("OnMouseDown"); break;
                     case "key": Input.keyUp = Enum.Parse<KeyCode>(w[1]); break;
                     case "tap": Tap(float.Parse(w[1]), float.Parse(w[2])); break;
+                    case "hold": Tap(float.Parse(w[1]), float.Parse(w[2]), false); break;
                     case "enter": Trigger("OnTriggerEnter", w[1], w[2]); break;
                     case "exit": Trigger("OnTriggerExit", w[1], w[2]); break;
                     case "wait": Wait(float.Parse(w[1])); break;

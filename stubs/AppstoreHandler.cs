@@ -1,5 +1,5 @@
 // Stand-in for the native app-store plug-in (Singleton<T>, AppstoreHandler). It reaches no store:
-// it records the app ID whose store page was asked for. No purchase, no paid state.
+// it records the app IDs whose store pages were asked for. No purchase, no paid state.
 using UnityEngine;
 
 public class Singleton<T> : MonoBehaviour where T : Component
@@ -17,6 +17,6 @@ public class Singleton<T> : MonoBehaviour where T : Component
 
 public class AppstoreHandler : Singleton<AppstoreHandler>
 {
-    public static string shownAppID;
-    public void openAppInStore(string appID) { shownAppID = appID; }
+    public static List<string> shownAppIDs = new List<string>();
+    public void openAppInStore(string appID) { shownAppIDs.Add(appID); }
 }

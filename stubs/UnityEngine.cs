@@ -93,6 +93,7 @@ namespace UnityEngine
         public static KeyCode keyUp;
         public static Vector3 mousePosition;
         public static bool mouseHeld;
+        public static bool mouseUp;
         public static bool GetKeyUp(KeyCode key) { return key == keyUp; }
     }
 
@@ -105,6 +106,11 @@ namespace UnityEngine
         {
             drawn.Add($"button \"{text}\" {position}");
             return Input.mouseHeld && position.Contains(Input.mousePosition);
+        }
+        public static bool Button(Rect position, string text)
+        {
+            drawn.Add($"button \"{text}\" {position}");
+            return Input.mouseUp && position.Contains(Input.mousePosition);
         }
     }
 

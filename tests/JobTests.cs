@@ -16,14 +16,14 @@ public class JobTests
         Application.loadedLevelName = null;
         Application.quit = false;
         AudioSource.played.Clear();
-        AppstoreHandler.shownAppID = null;
+        AppstoreHandler.shownAppIDs.Clear();
     }
 
     static bool Shown(string name) { return GameObject.Find(name).GetComponent<GUITexture>().enabled; }
 
     static void Click(string name) { GameObject.Find(name).SendMessage("OnMouseDown"); }
 
-    static void Tap(float x, float y) { Host.Tap(x, y); Host.Frame(); }
+    static void Tap(float x, float y, bool up = true) { Host.Tap(x, y, up); Host.Frame(); }
 
     [Fact]
     public void AllAnimalsButtonClickShowsLoadingAndLoadsAllAnimals()
@@ -65,11 +65,14 @@ public class JobTests
     }
 
     [Fact]
-    public void BuyAsksTheStoreForTheApp()
+    public void BuyAsksTheStoreForTheAppOncePerPress()
     {
         Host.Add("BuyScript");
+        Tap(600, 350, false);
+        Tap(600, 350, false);
+        Assert.Empty(AppstoreHandler.shownAppIDs);
         Tap(600, 350);
-        Assert.Equal("com.example.app", AppstoreHandler.shownAppID);
+        Assert.Equal(new[] { "com.example.app" }, AppstoreHandler.shownAppIDs);
     }
 
     [Fact]

@@ -10,7 +10,7 @@ public class BuyScript : MonoBehaviour
     public void OnGUI()
     {
         Rect r = new Rect(Screen.width / RRect1, Screen.height / RRect2, Screen.width / RRect3, Screen.height / RRect4);
-        if (GUI.RepeatButton(r, "BUY"))
+        if (GUI.Button(r, "BUY"))
         {
             Singleton<AppstoreHandler>.Instance.openAppInStore(m_appID_Android);
 
