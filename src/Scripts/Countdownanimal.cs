@@ -8,11 +8,11 @@ public class Countdownanimal : MonoBehaviour
     {
         winGUI.enabled = false;
     }
-    public void OnTriggerEnter(Collider other2)
+    public void OnTriggerEnter(Collider other)
     {
-        if (other2.tag == "Animal")
+        if (other.tag == "Animal")
         {
-            Destroy(other2.gameObject);
+            Destroy(other.gameObject);
             numAnimal = numAnimal + 1;
             if (numAnimal == 54)
             {
