@@ -3,10 +3,10 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of the game, through the scripts as the example host joins them.
-public class JobTests
+// One test for each thing the game does, through the scripts as the example host joins them.
+public class ScriptTests
 {
-    public JobTests()
+    public ScriptTests()
     {
         GameObject.scene.Clear();
         Host.Start();
