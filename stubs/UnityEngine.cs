@@ -102,15 +102,12 @@ namespace UnityEngine
         // What is drawn in this frame.
         public static List<string> drawn = new List<string>();
         public static void Label(Rect position, string text, GUIStyle style) { drawn.Add($"label \"{text}\" {position}"); }
-        public static bool RepeatButton(Rect position, string text)
+        public static bool RepeatButton(Rect position, string text) { return Press(position, text, Input.mouseHeld); }
+        public static bool Button(Rect position, string text) { return Press(position, text, Input.mouseUp); }
+        static bool Press(Rect position, string text, bool pressed)
         {
             drawn.Add($"button \"{text}\" {position}");
-            return Input.mouseHeld && position.Contains(Input.mousePosition);
-        }
-        public static bool Button(Rect position, string text)
-        {
-            drawn.Add($"button \"{text}\" {position}");
-            return Input.mouseUp && position.Contains(Input.mousePosition);
+            return pressed && position.Contains(Input.mousePosition);
         }
     }
 
